@@ -1,5 +1,10 @@
 namespace CommandNetcode.RT
 {
+	/// <summary>A setting change that a terminal's user sends to the host over the RT session.</summary>
+	public abstract class UIMessage : RTMessage
+	{
+	}
+
 	/// <summary>
 	/// Every setting is nullable, so one message can carry any subset of changes and leave the
 	/// other fields null.
