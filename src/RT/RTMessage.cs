@@ -187,9 +187,6 @@ namespace CommandNetcode.RT
 	public class StatusMessage : RTMessage
 	{
 		public string AC_Requester_Name { get; set; }
-		/// <summary>
-		/// HostState is a separate type, so its values are not shown here.
-		/// </summary>
 		public HostState HostState { get; set; }
 		public int Speed { get; set; }
 		public DateTime Time { get; set; }
