@@ -551,7 +551,7 @@ namespace CommandNetcode.RT
         /// <summary>
         /// A list of pairs instead of a dictionary, so duplicate keys are not rejected by the type.
         /// </summary>
-        public List<System.Collections.Generic.KeyValuePair<string, int> > Postures { get; set; }
+        public List<KeyValuePair<string, int> > Postures { get; set; }
     }
 
     public class UnitCargoActionMessage : RTMessage
